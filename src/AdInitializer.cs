@@ -59,6 +59,7 @@ public class AdInitializer : MonoBehaviour {
 		
 		
 		Debug.Log ("Inter did Failed To Load....");
+		if (IncrementAndTestFailure ()) ShowAdOnAdFailure (AdvertisementType.Admob);
 	}
 	
 	public void OnInterDidLoaded(object sender, EventArgs args){
@@ -142,42 +143,49 @@ public class AdInitializer : MonoBehaviour {
 	
 	
 	void Start () {
-	
+		intance = this;
+		StartCoroutine (AdvertisementHandler.GetInstance ().LoadAdvertisementSettingsOnline ());
 	}
 
 
 	
 	public static void ShowCBMoreApps(){
-		
+		Debug.Log ("Showing Chartboost More Apps");
 	}
 	
 	
 	
 	public static void ShowBannerView(){
-	
+		if (PlayerPrefs.GetInt ("RemoveAds") == 1) {
+			return;
+		}
+		Debug.Log ("Showing Admob Banner");
 	}
 	
 	
 	public static void HideBannerView(){
-	
+		Debug.Log ("Hiding Admob Banner");
 	}
 
 	
 	public static void LogFlurryEvent(string e){
-		
+		Debug.Log ("Logging Flurry Event " + e);
 	}
 
     //  Unity Ads Methods
     public static void ShowUnityAdIncentivizedGetCoins()
     {
+        Debug.Log ("Showing Unity Incentivized Ad For Coins");
     }
 
     public static void ShowUnityAdIncentivized()
     {
+        Debug.Log ("Showing Unity Incentivized Ad");
     }
 
 	public static void ShowUnityAdIncentivized(System.Action<bool> onVideoPlayed)
 	{
+		Debug.Log ("Showing Unity Incentivized Ad With Callback");
 	}
 
 
@@ -223,6 +231,9 @@ public class AdInitializer : MonoBehaviour {
 	//   Ad Method Calling
 	
 	public static void ShowAdWithAdEventUnconditionally(AdvertisementType typeToShow){
+		if (PlayerPrefs.GetInt ("RemoveAds") == 1) {
+			return;
+		}
 		Debug.Log ("Trying To Show Ad" + typeToShow.ToString ());
 		switch(typeToShow){
 		case AdvertisementType.Admob:
@@ -257,7 +268,7 @@ public class AdInitializer : MonoBehaviour {
 	
 	
 	public static float LastTime=-1;
-	private static float AD_SHOW_DELAY;
+	private static float AD_SHOW_DELAY=30;
 	/// <summary>
 	/// Interstitials are throttled by a shared cooldown: a call is refused when the time since the
 	/// last shown ad is at or below AD_SHOW_DELAY. With a delay of 30 and the last ad at 100 s, a
@@ -335,27 +346,30 @@ public class AdInitializer : MonoBehaviour {
 	}
 	
 	public static void ShowAdmobIntestetial(){
-
+		Debug.Log ("Showing Admob Interstetial");
 	}
 	public static void ShowChartboost(){
-		
+		Debug.Log ("Showing Chartboost Interstetial");
 	}
 	public static void ShowUnityAds(){
-		
+		Debug.Log ("Showing Unity Ad");
 	}
 	public static void ShowAppLovinInterstetial(){
-		
+		Debug.Log ("Showing AppLovin Interstetial");
 	}
 	public static void ShowAdColonyInterstetial(){
-
+		Debug.Log ("Showing AdColony Interstetial");
 	}
 	
 	public static void ShowIconAd(){
-
+		if (PlayerPrefs.GetInt ("RemoveAds") == 1) {
+			return;
+		}
+		Debug.Log ("Showing Icon Ad");
 	}
 	
 	public static void ShowVungleAd(){
-
+		Debug.Log ("Showing Vungle Ad");
 	}
 	
 	/// <summary>
@@ -371,8 +385,8 @@ public class AdInitializer : MonoBehaviour {
 
 	
 	public static void DisableAllAds(){
-		
-
+		PlayerPrefs.SetInt ("RemoveAds", 1);
+		HideBannerView ();
 	}
 	
 	public static void PurchaseCoinsVideoPlay(){

@@ -123,7 +123,51 @@ public class AdvertisementHandler
     //Function To Load Ads Settings From XMLDocument
     public void LoadAdsSettingsFromXMLDocument(XmlDocument newXml)
     {
+        // Every <Advertisement Name="..."> element is one event, and its <AdvertisementType
+        // Name="..."> children with their <Percentage> are the event's weights.
+        XmlNodeList AdvertisementNodeList = newXml.GetElementsByTagName("Advertisement");
+        AdEvents = new AdvertisementEvent[AdvertisementNodeList.Count];
 
+        for(int index = 0; index < AdvertisementNodeList.Count; index++)
+        {
+            XmlElement AdvertisementElement = (XmlElement)AdvertisementNodeList[index];
+            int count = GetAdvertisementTypeNodesCountInNodes(AdvertisementElement.ChildNodes);
+
+            AdvertisementEvent adEvent = new AdvertisementEvent();
+            adEvent.DefinedName = GetAdEventType(AdvertisementElement.GetAttribute("Name"));
+            adEvent.AdvertisementTypes = new AdvertisementType[count];
+            adEvent.Percentages = new int[count];
+
+            int typeIndex = 0;
+            foreach(XmlNode node in AdvertisementElement.ChildNodes)
+            {
+                if(node.Name == "AdvertisementType")
+                {
+                    adEvent.AdvertisementTypes[typeIndex] = GetAdType(((XmlElement)node).GetAttribute("Name"));
+                    adEvent.Percentages[typeIndex] = int.Parse(node["Percentage"].InnerText);
+                    typeIndex++;
+                }
+            }
+
+            AdEvents[index] = adEvent;
+        }
+
+        // The optional <FailureStack> lists, in order, the networks tried after a failure.
+        List<AdvertisementType> failures = new List<AdvertisementType>();
+        XmlNodeList FailureStackNodeList = newXml.GetElementsByTagName("FailureStack");
+
+        if(FailureStackNodeList.Count != 0)
+        {
+            foreach(XmlNode node in FailureStackNodeList[0].ChildNodes)
+            {
+                if(node.Name == "AdvertisementType")
+                {
+                    failures.Add(GetAdType(((XmlElement)node).GetAttribute("Name")));
+                }
+            }
+        }
+
+        FailureStack = failures.ToArray();
     }
     
     //Function To Get Values From Inner Node
@@ -411,6 +455,8 @@ public class AdvertisementHandler
                  Debug.LogError("No File Found At Assets As Well... Trying To Save Hard Coded XML To Storage");
 
                 ReplaceLocalXMLFileWithFileData(GetFileXMLData());
+
+                ServerSideXML.LoadXml(GetFileXMLData());
             }
         }
         

@@ -280,6 +280,7 @@ public class RatingSystem : MonoBehaviour {
             ResetEventWithEventName(eventName);
             Debug.Log("Showing Event Based Rating Dialogue");
 
+            ShowRatingUnconditionaly();
             if (RatingDialogueInstance != null)
             {
                 RatingDialogueInstance.GetComponent<RatingDialogueHandler>().Type = RatingDialogueType.EventBaseds;
