@@ -71,8 +71,9 @@ public static class Program
 
         int dot = line.IndexOf('.');
         Type type = dot > 0 ? ScriptType(line.Substring(0, dot)) : null;
+        string methodName = line.Substring(dot + 1);
         MethodInfo method = type?.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
-            .Where(m => m.Name == line.Substring(dot + 1))
+            .Where(m => m.Name == methodName)
             .OrderBy(m => m.GetParameters().Length)
             .FirstOrDefault();
         if (method == null)

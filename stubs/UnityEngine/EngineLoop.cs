@@ -1,7 +1,5 @@
 // A stand-in for the Unity engine's player loop: the host (here the example) calls Frame once a
 // frame, with the keys pressed in it. This class is the stand-in's own, not Unity API.
-using System;
-
 namespace UnityEngine
 {
     public static class EngineLoop

@@ -49,7 +49,7 @@ namespace UnityEngine
         public static Object[] FindObjectsOfType(Type type)
         {
             var found = new List<Object>();
-            foreach (var gameObject in GameObject.live.ToArray())
+            foreach (var gameObject in GameObject.live)
                 if (gameObject.active)
                     foreach (var component in gameObject.components)
                         if (type.IsInstanceOfType(component) && component)
