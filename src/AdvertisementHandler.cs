@@ -126,7 +126,7 @@ public class AdvertisementHandler
         // Every <Advertisement Name="..."> element is one event, and its <AdvertisementType
         // Name="..."> children with their <Percentage> are the event's weights.
         XmlNodeList AdvertisementNodeList = newXml.GetElementsByTagName("Advertisement");
-        AdEvents = new AdvertisementEvent[AdvertisementNodeList.Count];
+        AdvertisementEvent[] events = new AdvertisementEvent[AdvertisementNodeList.Count];
 
         for(int index = 0; index < AdvertisementNodeList.Count; index++)
         {
@@ -149,7 +149,7 @@ public class AdvertisementHandler
                 }
             }
 
-            AdEvents[index] = adEvent;
+            events[index] = adEvent;
         }
 
         // The optional <FailureStack> lists, in order, the networks tried after a failure.
@@ -167,6 +167,7 @@ public class AdvertisementHandler
             }
         }
 
+        AdEvents = events;
         FailureStack = failures.ToArray();
     }
     
@@ -293,11 +294,19 @@ public class AdvertisementHandler
         // Keeps the parser from fetching DTDs or external entities that the downloaded text refers
         // to.
         newServerXml.XmlResolver = null;
-        // Parsing comes first: LoadXml throws on malformed text, so bad data never reaches the
-        // stored file below.
-        newServerXml.LoadXml(data);
+        // Parsing comes first: malformed text is logged and dropped here, so bad data never
+        // reaches the stored file below and the loaded settings stay.
+        try
+        {
+            newServerXml.LoadXml(data);
 
-        LoadAdsSettingsFromXMLDocument (newServerXml);
+            LoadAdsSettingsFromXMLDocument (newServerXml);
+        }
+        catch(System.Exception except)
+        {
+            Debug.LogError("Error Reading Server Ads File " + except.Message);
+            return;
+        }
         
         ReplaceLocalXMLFileWithFileData(data);
     }

@@ -7,7 +7,6 @@ public class ExitButtonMainMenuHandler : MonoBehaviour {
         // 1.
         Time.timeScale = 0.01f;
         Debug.Log ("====>ExitButtonMainMenuHandler.Start");
-        Application.Quit();
 	
 	}
 

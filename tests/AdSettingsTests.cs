@@ -56,6 +56,17 @@ public class AdSettingsTests : SceneTest
         Assert.Equal(AdvertisementType.AdColony, Handler.GetAdTypeToShowAtAdEvent(AdvertisementEventType.GameComplete));
     }
 
+    [Theory]
+    [InlineData("<html><body>Service unavailable")]
+    [InlineData("<S><Advertisement Name=\"GameComplete\"><AdvertisementType Name=\"AdColony\"/></Advertisement></S>")]
+    public void AnUnreadableServerFileKeepsTheLocalSettingsAndLoadingIsStillReported(string body)
+    {
+        using var server = new SettingsServer(new Dictionary<string, string> { ["com.samplestudio.game.xml"] = body });
+        Assert.Contains("All Ads Are Instantiated", Launch());
+        Assert.Equal(new[] { 50, 50 }, Handler.GetAdvertisementEventWithType(AdvertisementEventType.GameComplete).Percentages);
+        Assert.Equal(Handler.GetFileXMLData(), File.ReadAllText(StoredSettings));
+    }
+
     [Fact]
     public void WithNoServerTheLocalSettingsStayAndLoadingIsStillReported()
     {

@@ -30,7 +30,9 @@ public class MainMenuTests : SceneTest
         Assert.Equal(1, Time.timeScale);
         Assert.Contains("Application.LoadLevel MainMenu", Send("open ExitButtonGameplayHandler", "ExitButtonGameplayHandler.ExitGameplayYesPressed"));
 
-        Assert.Contains("Application.Quit", Send("open ExitButtonMainMenuHandler"));
+        Assert.DoesNotContain("Application.Quit", Send("open ExitButtonMainMenuHandler", "ExitButtonMainMenuHandler.ExitGameplayNoPressed"));
+        Assert.Empty(Object.FindObjectsOfType(typeof(ExitButtonMainMenuHandler)));
+        Assert.Contains("Application.Quit", Send("open ExitButtonMainMenuHandler", "ExitButtonMainMenuHandler.ExitGameplayYesPressed"));
     }
 
     [Fact]
