@@ -178,7 +178,7 @@ public class AdvertisementHandler
         // (case-sensitive). Returns null if none match, or "Null" on a null entry.
         for(int index =0; index < list.Count;index++)
         {
-            XmlNode currentNode = (XmlNode)list[index];
+            XmlNode currentNode = list[index];
             // Every node in the list must be an element, because a comment or text node fails this
             // cast.
             XmlElement currentElement = (XmlElement)currentNode;
@@ -190,10 +190,10 @@ public class AdvertisementHandler
             
             if(currentNode.Name =="AdvertisementIDName")
             {
-                string nameOfKey = ((XmlNode)currentElement.GetAttributeNode("Name")).InnerXml;
+                string nameOfKey = currentElement.GetAttributeNode("Name").InnerXml;
                 // Read before the key is compared, so every AdvertisementIDName entry needs a
                 // Value child, even one that does not match.
-                string value = ((XmlNode)currentElement["Value"]).InnerText;
+                string value = currentElement["Value"].InnerText;
                 
                 if(nameOfKey == key)
                 {
