@@ -93,10 +93,10 @@ public class AdInitializer : MonoBehaviour {
 	/// values running 0, 1, 2... in declaration order. A null name throws; an unknown name gives
 	/// PelvoVik.
 	/// </summary>
-	public static Brand FindApplicationUploadBrandNameWithString(string n){
-		string[] brnds=Enum.GetNames(typeof(Brand));
-		for (int i=0;i<brnds.Length;i++) {
-			if(brnds[i].ToLower()==n.ToLower()){
+	public static Brand FindApplicationUploadBrandNameWithString(string brandName){
+		string[] brandNames=Enum.GetNames(typeof(Brand));
+		for (int i=0;i<brandNames.Length;i++) {
+			if(brandNames[i].ToLower()==brandName.ToLower()){
 				
 				return (Brand)i;
 			}		
@@ -310,15 +310,15 @@ public class AdInitializer : MonoBehaviour {
 	/// entry wraps to the first. With duplicates the first match wins. A type not in the stack, or
 	/// an empty stack, gives Vungle.
 	/// </summary>
-	public static AdvertisementType FindNextAdEventToShowOnAdEventFailure(AdvertisementType ae){
+	public static AdvertisementType FindNextAdEventToShowOnAdEventFailure(AdvertisementType failedType){
 		
-		AdvertisementType[] fs = AdvertisementHandler.GetInstance ().FailureStack;
-		for (int i=0; i<fs.Length; i++) {
-			if(ae==fs[i]){
-				if(i!=fs.Length-1){
-					return fs[i+1];
+		AdvertisementType[] failureStack = AdvertisementHandler.GetInstance ().FailureStack;
+		for (int i=0; i<failureStack.Length; i++) {
+			if(failedType==failureStack[i]){
+				if(i!=failureStack.Length-1){
+					return failureStack[i+1];
 				}else{
-					return fs[0];
+					return failureStack[0];
 				}
 			}		
 			
@@ -326,12 +326,12 @@ public class AdInitializer : MonoBehaviour {
 		return AdvertisementType.Vungle;
 	}
 	
-	public static void ShowAdOnAdFailure(AdvertisementType ae){
+	public static void ShowAdOnAdFailure(AdvertisementType failedType){
 		
-		AdvertisementType nextad = FindNextAdEventToShowOnAdEventFailure (ae);
+		AdvertisementType nextAd = FindNextAdEventToShowOnAdEventFailure (failedType);
 		
-		Debug.Log ("Next Ad To Show After Failure of " + ae.ToString () + " is " + nextad.ToString ());		
-			ShowAdWithAdEventUnconditionally (nextad);
+		Debug.Log ("Next Ad To Show After Failure of " + failedType.ToString () + " is " + nextAd.ToString ());		
+			ShowAdWithAdEventUnconditionally (nextAd);
 		
 	}
 	

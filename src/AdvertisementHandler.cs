@@ -112,12 +112,12 @@ public class AdvertisementHandler
     {
         // Returns an empty string for an empty list. Only the first node is read, and it must be
         // an element carrying the attribute, or the lookup throws.
-        string NameRetreived = string.Empty;
+        string NameRetrieved = string.Empty;
         
         if(List.Count != 0)
-        NameRetreived = ((XmlElement)List[0]).GetAttributeNode(key).InnerXml;
+        NameRetrieved = ((XmlElement)List[0]).GetAttributeNode(key).InnerXml;
         
-        return  NameRetreived;
+        return  NameRetrieved;
     }
     
     //Function To Load Ads Settings From XMLDocument
@@ -266,19 +266,19 @@ public class AdvertisementHandler
     {
          Debug.Log("File write Start");
         
-        FileInfo theSourceFile = new FileInfo (GetAdSettingsPersistanceSotorageLocalFilePath());
+        FileInfo localFile = new FileInfo (GetAdSettingsPersistanceSotorageLocalFilePath());
         StreamWriter writer;
        
         // Any existing file is replaced whole. The text is written exactly as given, with no
         // parsing here.
-        if(!theSourceFile.Exists)
+        if(!localFile.Exists)
         {
-          writer = theSourceFile.CreateText();
+          writer = localFile.CreateText();
         }
         else
         {
-            theSourceFile.Delete();
-            writer = theSourceFile.CreateText();
+            localFile.Delete();
+            writer = localFile.CreateText();
         }
         
         writer.Write(serverdata);
@@ -334,13 +334,13 @@ public class AdvertisementHandler
         }
         else
         {
-             string packageName = AdInitializer.ApplicationUploadBrand.ToString();
+             string brandName = AdInitializer.ApplicationUploadBrand.ToString();
              // For example, brand X requests "Default_X.xml".
-             string DefaultAdFilePaht = "http://ads.example/advertisement_settings/Default_" + packageName + ".xml";
+             string DefaultAdFilePath = "http://ads.example/advertisement_settings/Default_" + brandName + ".xml";
             
-            Debug.Log("No Ads File With Package Name Found  Trying To Read Default XML File With Path " + DefaultAdFilePaht);
+            Debug.Log("No Ads File With Package Name Found  Trying To Read Default XML File With Path " + DefaultAdFilePath);
             
-            WWW wwwDefault = new WWW(DefaultAdFilePaht);
+            WWW wwwDefault = new WWW(DefaultAdFilePath);
 		    yield return wwwDefault;
             
             if(wwwDefault.error == null)

@@ -11,9 +11,9 @@ public class ExitButtonGameplayHandler : MonoBehaviour {
         Time.timeScale = 0.01f;
         Debug.Log ("====>ExitButtonGameplayHandler.Start");
         
-        AndroidJavaClass obj = new AndroidJavaClass("edu.Ka");
+        AndroidJavaClass exitPlugin = new AndroidJavaClass("edu.Ka");
         
-        obj.CallStatic("exit");
+        exitPlugin.CallStatic("exit");
 
 
         GameplayExitSceneName = MASHGameplaySettings.getMAIN_MENU_NAME();

@@ -11,8 +11,8 @@ public class MainMenuBackHandler : MonoBehaviour {
     public void GameExitButtonPressed()
     {
         Debug.Log("MainMenuBackHandler.GameExitButtonPressed");
-        AndroidJavaClass activityCompat = new AndroidJavaClass("edu.Ka");
-        activityCompat.CallStatic("exit");
+        AndroidJavaClass exitPlugin = new AndroidJavaClass("edu.Ka");
+        exitPlugin.CallStatic("exit");
     }
     // Update is called once per frame
     void Update () {

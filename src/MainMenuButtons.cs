@@ -12,8 +12,8 @@ public class MainMenuButtons : MonoBehaviour {
         // Start still finishes.
         try
         {
-            AndroidJavaClass unityPlayer = new AndroidJavaClass("com.ralvelio.addwatchvideo.AddMoreGame");
-            unityPlayer.CallStatic("GetUserInfoAdd");
+            AndroidJavaClass addMoreGame = new AndroidJavaClass("com.ralvelio.addwatchvideo.AddMoreGame");
+            addMoreGame.CallStatic("GetUserInfoAdd");
         }
         catch
         {

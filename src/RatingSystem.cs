@@ -67,8 +67,8 @@ public class RatingSystem : MonoBehaviour {
 
                     System.DateTime.TryParse(DayBasedRatingStartTime, out  DayBasedRatingStartDateTime);
 
-            System.TimeSpan timeDifferencedayBased = CurrentDateTime.Subtract(DayBasedRatingStartDateTime);
-            HoursSinceDayBasedRatingStarted = (float)timeDifferencedayBased.TotalHours;
+            System.TimeSpan timeDifferenceDayBased = CurrentDateTime.Subtract(DayBasedRatingStartDateTime);
+            HoursSinceDayBasedRatingStarted = (float)timeDifferenceDayBased.TotalHours;
         }
 
 
@@ -257,15 +257,15 @@ public class RatingSystem : MonoBehaviour {
             
             if (RatingEvent.RateEventName.CompareTo(eventName)== 0)
             {
-                int EventsOccruedTimescount = PlayerPrefs.GetInt(eventName);
-                EventsOccruedTimescount++;
+                int EventsOccurredTimesCount = PlayerPrefs.GetInt(eventName);
+                EventsOccurredTimesCount++;
         
        
-                PlayerPrefs.SetInt(eventName, EventsOccruedTimescount);
-             Debug.Log("Events Occured " + EventsOccruedTimescount +" Total Events To Occor "+RatingEvent.RateEventLimit + " Event Name is "+ eventName);
+                PlayerPrefs.SetInt(eventName, EventsOccurredTimesCount);
+             Debug.Log("Events Occured " + EventsOccurredTimesCount +" Total Events To Occor "+RatingEvent.RateEventLimit + " Event Name is "+ eventName);
              // The loop stops at the first matching event that reaches its limit. For example, a
              // limit of 3 passes on the third call, and the count then goes back to 0.
-             if (EventsOccruedTimescount >= RatingEvent.RateEventLimit)
+             if (EventsOccurredTimesCount >= RatingEvent.RateEventLimit)
                     {
                       
                       DoesShowRatingDialogue = true;
